@@ -7,6 +7,8 @@ using System.Windows.Forms;
 
 namespace Sismica
 {
+    public delegate void OnChanged_EventHandler();
+
     public abstract class PrjBase
     {
         protected string m_sNome;
@@ -48,7 +50,8 @@ namespace Sismica
         public float MinX
         {
             get { return m_domain.Left; }
-            set { m_domain.X = value; }
+            // The right edge stays where it is: Width grows by as much as X moves left.
+            set { m_domain.Width += m_domain.X - value; m_domain.X = value; }
         }
         public float MinY
         {
@@ -57,8 +60,6 @@ namespace Sismica
         public float MaxX
         {
             get { return m_domain.Right; }
-            // Width is stored, not Right, so MaxX must be set after MinX has moved or the right
-            // edge shifts with X.
             set { m_domain.Width = value - m_domain.X; }
         }
         public float MaxY

@@ -198,9 +198,8 @@ namespace Sismica
                 }
                 else
                 {
-                    // h0 = t1 / sqrt(1/Vs² − 1/V1²); here t1 is the value T(1) in seconds, taken
-                    // as given.
-                    m_h[0] = (float)(t1 * 1 / Math.Sqrt(1.0 / Vs2 - 1.0 / V12));
+                    // h0 = t1 / (2 sqrt(1/Vs² − 1/V1²)), with t1 the value T(1) in seconds.
+                    m_h[0] = (float)(t1 / (2 * Math.Sqrt(1.0 / Vs2 - 1.0 / V12)));
                     m_hTotal = m_h[0];
                     if (m_Rette.Length < 3)
                         m_h[1] = float.PositiveInfinity;
