@@ -146,7 +146,7 @@ namespace Sismica
             this.scoppiGrid.Size = new System.Drawing.Size( 536, 110 );
             this.scoppiGrid.TabIndex = 3;
             this.scoppiGrid.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler( this.scoppiGrid_RowsRemoved );
-            this.scoppiGrid.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler( this.scoppiGrid_UserAddedRow );
+            this.scoppiGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler( this.scoppiGrid_CellValueChanged );
             // 
             // scoppioID
             // 

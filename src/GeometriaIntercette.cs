@@ -43,13 +43,18 @@ namespace Sismica
             geofoniGrid.Columns.Add( id, id + " (ms)" );
         }
 
-        private void scoppiGrid_UserAddedRow( object sender, DataGridViewRowEventArgs e )
+        /// <summary>
+        /// Un tiro nuovo prende il primo ID libero, S1, S2, ..., alla prima cella scritta.
+        /// </summary>
+        private void scoppiGrid_CellValueChanged( object sender, DataGridViewCellEventArgs e )
         {
+            if ( e.RowIndex < 0 || scoppiGrid.Rows[e.RowIndex].IsNewRow || scoppiGrid.Rows[e.RowIndex].Cells["ID"].Value != null )
+                return;
             int n = 1;
             while ( geofoniGrid.Columns.Contains( "S" + n ) )
                 n++;
-            scoppiGrid.Rows[e.Row.Index - 1].Cells["ID"].Value = "S" + n;
             AggiungiColonna( "S" + n );
+            scoppiGrid.Rows[e.RowIndex].Cells["ID"].Value = "S" + n;
         }
 
         /// <summary>
