@@ -54,7 +54,7 @@ namespace Sismica
             }
         }
 
-        private void OpenPrj(string fileName)
+        internal void OpenPrj(string fileName)
         {
             PrjBase prj = LoadPrj(fileName);
             if (prj != null)
