@@ -136,7 +136,8 @@ namespace Sismica
         {
             Graphics g = e.Graphics;
             RectangleF a = Area;
-            if ( m_Prj == null || a.Width <= 0 || a.Height <= 0 )
+            // Nothing is drawn on a window or a domain with no width or height.
+            if ( m_Prj == null || a.Width <= 0 || a.Height <= 0 || !( m_Prj.MaxX > MinX && m_Prj.MaxY > m_Prj.MinY ) )
                 return;
             g.DrawRectangle( Pens.Black, a.X, a.Y, a.Width, a.Height );
             float passo = Passo( m_Prj.MaxX - MinX );
