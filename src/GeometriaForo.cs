@@ -35,6 +35,11 @@ namespace Sismica
                 return;
             }
             XmlElement root = GeometriaIntercette.LeggiProgetto( fileName, nome, localita, data );
+            if ( root == null )
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             foreach ( XmlElement g in root.SelectNodes( "Geofono" ) )
                 GeometriaIntercette.LeggiRiga( g, geofoniGrid.Rows[geofoniGrid.Rows.Add()], 0 );
         }

@@ -25,6 +25,11 @@ namespace Sismica
             if ( string.IsNullOrEmpty( fileName ) )
                 return;
             XmlElement root = LeggiProgetto( fileName, nome, localita, data );
+            if ( root == null )
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             foreach ( XmlElement s in root.SelectNodes( "Scoppio" ) )
             {
                 string id = s.GetAttribute( "ID" );
@@ -98,13 +103,22 @@ namespace Sismica
         }
 
         /// <summary>
-        /// Legge il file e mette nome, località e data del progetto nei campi; restituisce la radice.
+        /// Legge il file e mette nome, località e data del progetto nei campi; restituisce la radice,
+        /// o null, detto all'utente il perché, se il file non c'è più o non è XML.
         /// </summary>
         internal static XmlElement LeggiProgetto( string fileName, TextBox nome, TextBox localita, DateTimePicker data )
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.Load( fileName );
+            try
+            {
+                doc.Load( fileName );
+            }
+            catch ( Exception ex )
+            {
+                MessageBox.Show( ex.Message, "Sismica", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return null;
+            }
             XmlElement progetto = (XmlElement)doc.DocumentElement.SelectSingleNode( "Progetto" );
             nome.Text = progetto.GetAttribute( "Nome" );
             localita.Text = progetto.GetAttribute( "Localita" );

@@ -82,15 +82,15 @@ namespace Sismica
             // Without a resolver, DTDs and external entities named in the file are not fetched
             // while loading.
             xmlDoc.XmlResolver = null;
-            // A missing file or malformed XML throws from here to the caller; only the project
-            // constructors below are guarded.
-            xmlDoc.Load(Path);
             PrjBase prj = null;
-            XmlElement root = xmlDoc.DocumentElement;
-            if (root == null)
-                return null;
+            // A missing file, malformed XML or a project that its constructor refuses is not
+            // opened, and the user is told why.
             try
             {
+                xmlDoc.Load(Path);
+                XmlElement root = xmlDoc.DocumentElement;
+                if (root == null)
+                    return null;
                 switch (root.Name)
                 {
                     case "Intercette":
@@ -103,8 +103,10 @@ namespace Sismica
                         break;
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Sismica", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             if (prj != null)
             {
                 // A project with no geophones or no shots counts as unloadable, so OpenPrj keeps

@@ -107,7 +107,7 @@ namespace Sismica.Tests
         }
 
         [Fact]
-        public void Apri_LoadsEachKindAndKeepsTheProjectOnAFileWithNoGeophones()
+        public void Apri_LoadsEachKindAndKeepsTheProjectOnAFileItCannotOpen()
         {
             principale.OpenPrj( Scrivi( "linea.xml", Linea ) );
             Assert.IsType<Prj_Intercette>( principale.m_Prj );
@@ -115,9 +115,21 @@ namespace Sismica.Tests
             principale.OpenPrj( Scrivi( "pozzo.xml", Pozzo ) );
             PrjBase pozzo = Assert.IsType<Prj_Foro>( principale.m_Prj );
             Assert.IsType<Foro>( principale.MdiChildren.Single() );
+            // The user is told in a message box, closed here, why a file is not opened.
+            Func<Form, bool> avviso = f => f.GetType().Assembly != typeof( Principale ).Assembly;
+            Quando( avviso, f => f.Close() );
             principale.OpenPrj( Scrivi( "vuoto.xml", "<Intercette><Progetto/><Scoppio ID='A' Nome='a' X='0' Y='0'/></Intercette>" ) );
             Assert.Same( pozzo, principale.m_Prj );
             Assert.IsType<Foro>( principale.MdiChildren.Single() );
+            bool avvisato = false;
+            Quando( avviso, f =>
+            {
+                avvisato = true;
+                f.Close();
+            } );
+            principale.OpenPrj( Scrivi( "rotto.xml", "<Foro><Progetto/>" ) );
+            Assert.True( avvisato );
+            Assert.Same( pozzo, principale.m_Prj );
         }
 
         [Fact]
@@ -214,6 +226,17 @@ namespace Sismica.Tests
             Assert.Equal( new DateTime( 2026, 5, 4 ), prj.Data );
             Assert.Equal( new[] { 5f, 10, 20, 30, 40 }, prj.m_geofoni.Select( g => g.X ) );
             Assert.Equal( new[] { 0.012f, 0.02f, 0.03f, 0.04f, 0.05f }, prj.m_scoppi[0].m_Dromocrona.Select( p => p.Y ) );
+            // Once the file is gone, the user is told why and the dialog closes, keeping the project.
+            File.Delete( file );
+            bool avvisato = false;
+            Quando( f => f.GetType().Assembly != typeof( Principale ).Assembly, f =>
+            {
+                avvisato = f.GetType().Name.Contains( "MessageBox" );
+                f.Close();
+            } );
+            Bottone( "Geometria" ).PerformClick();
+            Assert.True( avvisato );
+            Assert.Same( prj, principale.m_Prj );
         }
 
         [Fact]
