@@ -23,7 +23,7 @@ namespace Sismica
         private ToolStripButton PrintToolBarCmd;
         private ToolStripButton SalvaToolBarCmd;
         private ToolStripButton GeometriaToolBarCmd;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton NuovoForoToolBarCmd;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
 
@@ -49,8 +49,7 @@ namespace Sismica
             dlg.RestoreDirectory = true;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string path = dlg.FileName;
-                OpenPrj(path);
+                OpenPrj(dlg.FileName);
             }
         }
 
@@ -172,10 +171,10 @@ namespace Sismica
             this.GeometriaToolBarCmd = new ToolStripButton();
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.PrintToolBarCmd = new ToolStripButton();
-            this.toolStripButton1 = new ToolStripButton();
+            this.NuovoForoToolBarCmd = new ToolStripButton();
             aboutToolStripButton = new ToolStripButton();
             this.MainToolBar.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             aboutToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
             aboutToolStripButton.Image = (System.Drawing.Image)resources.GetObject("aboutToolStripButton.Image");
             aboutToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -183,23 +182,23 @@ namespace Sismica
             aboutToolStripButton.Size = new System.Drawing.Size(23, 22);
             aboutToolStripButton.Text = "He&lp";
             aboutToolStripButton.Click += new EventHandler(this.aboutToolStripButton_Click);
-            this.MainToolBar.Items.AddRange(new ToolStripItem[] { this.NuovoToolBarCmd, this.toolStripButton1, this.ApriToolBarCmd, this.SalvaToolBarCmd, this.toolStripSeparator1, this.PlotToolBarCmd, this.altezzeToolStripButton, this.GeometriaToolBarCmd, this.toolStripSeparator2, this.PrintToolBarCmd, aboutToolStripButton });
+            this.MainToolBar.Items.AddRange(new ToolStripItem[] { this.NuovoToolBarCmd, this.NuovoForoToolBarCmd, this.ApriToolBarCmd, this.SalvaToolBarCmd, this.toolStripSeparator1, this.PlotToolBarCmd, this.altezzeToolStripButton, this.GeometriaToolBarCmd, this.toolStripSeparator2, this.PrintToolBarCmd, aboutToolStripButton });
             this.MainToolBar.Location = new System.Drawing.Point(0, 0);
             this.MainToolBar.Name = "MainToolBar";
-            this.MainToolBar.Size = new System.Drawing.Size(0x288, 0x19);
+            this.MainToolBar.Size = new System.Drawing.Size(648, 25);
             this.MainToolBar.TabIndex = 1;
             this.MainToolBar.Text = "toolStrip1";
             this.NuovoToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("NuovoToolBarCmd.Image");
             this.NuovoToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.NuovoToolBarCmd.Name = "NuovoToolBarCmd";
-            this.NuovoToolBarCmd.Size = new System.Drawing.Size(0x4c, 0x16);
+            this.NuovoToolBarCmd.Size = new System.Drawing.Size(76, 22);
             this.NuovoToolBarCmd.Text = "Intercette";
-            this.NuovoToolBarCmd.Click += new EventHandler(this.NuovoToolBarCmd_Click_1);
+            this.NuovoToolBarCmd.Click += new EventHandler(this.NuovoToolBarCmd_Click);
             this.ApriToolBarCmd.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.ApriToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("ApriToolBarCmd.Image");
             this.ApriToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ApriToolBarCmd.Name = "ApriToolBarCmd";
-            this.ApriToolBarCmd.Size = new System.Drawing.Size(0x17, 0x16);
+            this.ApriToolBarCmd.Size = new System.Drawing.Size(23, 22);
             this.ApriToolBarCmd.Text = "Apri";
             this.ApriToolBarCmd.Click += new EventHandler(this.ApriToolBarCmd_Click);
             this.SalvaToolBarCmd.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -207,59 +206,59 @@ namespace Sismica
             this.SalvaToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("SalvaToolBarCmd.Image");
             this.SalvaToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.SalvaToolBarCmd.Name = "SalvaToolBarCmd";
-            this.SalvaToolBarCmd.Size = new System.Drawing.Size(0x17, 0x16);
+            this.SalvaToolBarCmd.Size = new System.Drawing.Size(23, 22);
             this.SalvaToolBarCmd.Text = "Salva";
             this.SalvaToolBarCmd.Visible = false;
             this.toolStripSeparator1.Name = "toolStripSeparator1";
-            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 0x19);
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             this.PlotToolBarCmd.Enabled = false;
             this.PlotToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("PlotToolBarCmd.Image");
             this.PlotToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.PlotToolBarCmd.Name = "PlotToolBarCmd";
-            this.PlotToolBarCmd.Size = new System.Drawing.Size(0x2d, 0x16);
+            this.PlotToolBarCmd.Size = new System.Drawing.Size(45, 22);
             this.PlotToolBarCmd.Text = "Plot";
             this.PlotToolBarCmd.Click += new EventHandler(this.PlotToolBarCmd_Click);
             this.altezzeToolStripButton.Enabled = false;
             this.altezzeToolStripButton.Image = (System.Drawing.Image)resources.GetObject("altezzeToolStripButton.Image");
             this.altezzeToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.altezzeToolStripButton.Name = "altezzeToolStripButton";
-            this.altezzeToolStripButton.Size = new System.Drawing.Size(0x3e, 0x16);
+            this.altezzeToolStripButton.Size = new System.Drawing.Size(62, 22);
             this.altezzeToolStripButton.Text = "Altezze";
             this.altezzeToolStripButton.Click += new EventHandler(this.altezzeToolStripButton_Click);
             this.GeometriaToolBarCmd.Enabled = false;
             this.GeometriaToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("GeometriaToolBarCmd.Image");
             this.GeometriaToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.GeometriaToolBarCmd.Name = "GeometriaToolBarCmd";
-            this.GeometriaToolBarCmd.Size = new System.Drawing.Size(0x4c, 0x16);
+            this.GeometriaToolBarCmd.Size = new System.Drawing.Size(76, 22);
             this.GeometriaToolBarCmd.Text = "Geometria";
             this.GeometriaToolBarCmd.Click += new EventHandler(this.GeometriaToolBarCmd_Click);
             this.toolStripSeparator2.Name = "toolStripSeparator2";
-            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 0x19);
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             this.PrintToolBarCmd.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.PrintToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("PrintToolBarCmd.Image");
             this.PrintToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.PrintToolBarCmd.Name = "PrintToolBarCmd";
-            this.PrintToolBarCmd.Size = new System.Drawing.Size(0x17, 0x16);
+            this.PrintToolBarCmd.Size = new System.Drawing.Size(23, 22);
             this.PrintToolBarCmd.Text = "Print";
             this.PrintToolBarCmd.Visible = false;
-            this.toolStripButton1.Image = (System.Drawing.Image)resources.GetObject("toolStripButton1.Image");
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(0x4f, 0x16);
-            this.toolStripButton1.Text = "Down-Hole";
-            this.toolStripButton1.Click += new EventHandler(this.NuovoToolBarCmd_Click);
-            base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x288, 0x1c3);
-            base.Controls.Add(this.MainToolBar);
-            base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-            base.IsMdiContainer = true;
-            base.Name = "Principale";
+            this.NuovoForoToolBarCmd.Image = (System.Drawing.Image)resources.GetObject("NuovoForoToolBarCmd.Image");
+            this.NuovoForoToolBarCmd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.NuovoForoToolBarCmd.Name = "NuovoForoToolBarCmd";
+            this.NuovoForoToolBarCmd.Size = new System.Drawing.Size(79, 22);
+            this.NuovoForoToolBarCmd.Text = "Down-Hole";
+            this.NuovoForoToolBarCmd.Click += new EventHandler(this.NuovoForoToolBarCmd_Click);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(648, 451);
+            this.Controls.Add(this.MainToolBar);
+            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+            this.IsMdiContainer = true;
+            this.Name = "Principale";
             this.Text = "Sismica";
             this.MainToolBar.ResumeLayout(false);
             this.MainToolBar.PerformLayout();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private void aboutToolStripButton_Click(object sender, EventArgs e)
@@ -298,10 +297,7 @@ namespace Sismica
             }
         }
 
-        /// <summary>
-        /// Wired to the Down-Hole button; the Intercette button uses NuovoToolBarCmd_Click_1.
-        /// </summary>
-        private void NuovoToolBarCmd_Click(object sender, EventArgs e)
+        private void NuovoForoToolBarCmd_Click(object sender, EventArgs e)
         {
             GeometriaForo dlg = new GeometriaForo();
             if ((dlg.ShowDialog() == DialogResult.OK) && !string.IsNullOrEmpty(dlg.fileName))
@@ -310,7 +306,7 @@ namespace Sismica
             }
         }
 
-        private void NuovoToolBarCmd_Click_1(object sender, EventArgs e)
+        private void NuovoToolBarCmd_Click(object sender, EventArgs e)
         {
             GeometriaIntercette dlg = new GeometriaIntercette();
             if ((dlg.ShowDialog() == DialogResult.OK) && !string.IsNullOrEmpty(dlg.fileName))
