@@ -230,13 +230,13 @@ namespace Sismica
             m_sLocalita = xBase.GetAttribute("Localita");
             if (string.IsNullOrEmpty(m_sLocalita))
                 m_sLocalita = "unknown";
-            string sTmp = xBase.GetAttribute("Data");
-            if (string.IsNullOrEmpty(sTmp)) m_Data = DateTime.Now;
+            string sData = xBase.GetAttribute("Data");
+            if (string.IsNullOrEmpty(sData)) m_Data = DateTime.Now;
             else
             {
                 // Unlike the Intercette loader, a malformed date here falls back to the load time
                 // instead of throwing.
-                if (!DateTime.TryParse(sTmp, out m_Data))
+                if (!DateTime.TryParse(sData, out m_Data))
                     m_Data = DateTime.Now;
             }
             Dictionary<string, Scoppio> ids = new Dictionary<string, Scoppio>();

@@ -103,7 +103,7 @@ namespace Sismica
                 return _V(m_Rette.Length - 1);
             // Velocity is the inverse of the slope; the sign is dropped because curves on the
             // lower-X side slope downward.
-            return (float) Math.Abs(1 / m_Rette[i].Slope);
+            return Math.Abs(1 / m_Rette[i].Slope);
         }
         public float V(int i)
         {
@@ -148,24 +148,21 @@ namespace Sismica
         {
             List<Retta> rette = new List<Retta>();
 
-            List<int> offset = m_gruppi;
-            List<PointF> pts = m_fullPoints;
-
             Retta r = null;
 
-            for (int k = 1; k < offset.Count; k++)
+            for (int k = 1; k < m_gruppi.Count; k++)
             {
                 // Each pair of neighbouring indices makes one inclusive segment, e.g. 2 and 5
                 // cover four points, whatever their order.
-                if (offset[k - 1] < offset[k])
+                if (m_gruppi[k - 1] < m_gruppi[k])
                 {
                     r = Retta.RegressionLine(
-                        new ArraySegment<PointF>(pts.ToArray(), offset[k - 1], offset[k] - offset[k - 1]+1));
+                        new ArraySegment<PointF>(m_fullPoints.ToArray(), m_gruppi[k - 1], m_gruppi[k] - m_gruppi[k - 1]+1));
                 }
                 else
                 {
                     r = Retta.RegressionLine(
-                        new ArraySegment<PointF>(pts.ToArray(), offset[k], offset[k - 1] - offset[k]+1));
+                        new ArraySegment<PointF>(m_fullPoints.ToArray(), m_gruppi[k], m_gruppi[k - 1] - m_gruppi[k]+1));
                 }
                 if (r != null)
                     rette.Add(r);

@@ -14,7 +14,7 @@ namespace Sismica
         }
 
         public float Slope { get { return slope; } }
-        public float Intecept { get { return intercept; } }
+        public float Intercept { get { return intercept; } }
 
         public Retta(PointF s_i)
         {
@@ -62,9 +62,9 @@ namespace Sismica
             int n = points.Count;
             for (int k = 0; k < n; k++)
             {
-                int ow = k + points.Offset;
-                float X = points.Array[ow].X;
-                float Y = points.Array[ow].Y;
+                int i = k + points.Offset;
+                float X = points.Array[i].X;
+                float Y = points.Array[i].Y;
                 SumX += X;
                 SumY += Y;
                 SumXY += X * Y;

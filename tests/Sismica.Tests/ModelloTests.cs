@@ -99,7 +99,7 @@ namespace Sismica.Tests
             PointF[] pts = { new PointF( 9, 9 ), new PointF( 0, 1 ), new PointF( 1, 3 ), new PointF( 2, 5 ), new PointF( 9, 9 ) };
             Retta r = Retta.RegressionLine( new ArraySegment<PointF>( pts, 1, 3 ) );
             Assert.Equal( 2, r.Slope, 4 );
-            Assert.Equal( 1, r.Intecept, 4 );
+            Assert.Equal( 1, r.Intercept, 4 );
             Assert.Equal( new PointF( 1, 3 ), Retta.Intersection( r, new Retta( -1, 4 ) ) );
             Assert.Equal( PointF.Empty, Retta.Intersection( r, new Retta( 2, 5 ) ) );
         }
